@@ -13,6 +13,8 @@ using UnityEngine.UI;
 public class Scene
 {
     public static readonly string[] Names = { "APPT06", "TimeRandom", "SetNum", "SpriteChange", "NumPad" };
+    // Frames to a second of scene time.
+    const int iFps = 50;
     public MonoBehaviour script;
     public List<(string name, Button btn, Action click)> btns = new List<(string, Button, Action)>();
     int iFrame;
@@ -90,12 +92,12 @@ public class Scene
     }
 
     /// <summary>
-    /// Runs one frame at 50 frames to a second: Start before the first Update, then the click if
+    /// Runs one frame at iFps frames to a second: Start before the first Update, then the click if
     /// any, then Update.
     /// </summary>
     public void Frame(Action click = null)
     {
-        Time.time = iFrame / 50f;
+        Time.time = (float)iFrame / iFps;
         if (iFrame == 0)
         {
             Call("Start");
@@ -112,7 +114,8 @@ public class Scene
 
     public void Wait(float fSec)
     {
-        for (int i = 0; i < Math.Round(fSec * 50); i++)
+        int iFrames = (int)Math.Round(fSec * iFps);
+        for (int i = 0; i < iFrames; i++)
         {
             Frame();
         }
