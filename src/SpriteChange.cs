@@ -42,7 +42,7 @@ public class SpriteChange : MonoBehaviour {
                 else
                 {
                     iSec = iRemainSeconds % 60;
-                    iMin = (int)iRemainSeconds / 60;
+                    iMin = iRemainSeconds / 60;
                     txtMin.text = iMin.ToString();
                     txtSec.text = iSec.ToString();
                     txtStart.text = iRemainSeconds.ToString();
